@@ -1,0 +1,198 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
+
+#nullable disable
+
+namespace LorlaNor.Data.Migrations.CheckList
+{
+    [DbContext(typeof(CheckListContextBase))]
+    [Migration("20260727192139_OperationTypeAsStringInCheckListLog")]
+    public class OperationTypeAsStringInCheckListLog : Migration
+    {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<string>(
+                name: "OperationType",
+                table: "CheckListLogs",
+                type: "text",
+                nullable: false,
+                oldClrType: typeof(byte),
+                oldType: "smallint");
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<byte>(
+                name: "OperationType",
+                table: "CheckListLogs",
+                type: "smallint",
+                nullable: false,
+                oldClrType: typeof(string),
+                oldType: "text");
+        }
+
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            modelBuilder
+                .HasAnnotation("ProductVersion", "8.0.6")
+                .HasAnnotation("Relational:MaxIdentifierLength", 63);
+
+            NpgsqlModelBuilderExtensions.UseIdentityByDefaultColumns(modelBuilder);
+
+            modelBuilder.Entity("EntityModel.CheckList.CheckList", b =>
+                {
+                    b.Property<int>("ChecklistID")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("integer");
+
+                    NpgsqlPropertyBuilderExtensions.UseIdentityByDefaultColumn(b.Property<int>("ChecklistID"));
+
+                    b.Property<string>("CheckValue")
+                        .HasColumnType("text");
+
+                    b.Property<int?>("CreateUserID")
+                        .HasColumnType("integer");
+
+                    b.Property<DateTime>("CreatedAt")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("timestamp without time zone")
+                        .HasDefaultValueSql("CURRENT_TIMESTAMP");
+
+                    b.Property<bool>("IsHook")
+                        .HasColumnType("boolean");
+
+                    b.Property<string>("ModelType")
+                        .HasColumnType("text");
+
+                    b.Property<bool>("OffSystemTransfer")
+                        .HasColumnType("boolean");
+
+                    b.Property<int>("ProjectID")
+                        .HasColumnType("integer");
+
+                    b.Property<int>("ProjectMethodID")
+                        .HasColumnType("integer");
+
+                    b.Property<DateTime?>("ResendDate")
+                        .HasColumnType("timestamp without time zone");
+
+                    b.Property<bool>("ResendState")
+                        .HasColumnType("boolean");
+
+                    b.Property<int>("SourceID")
+                        .HasColumnType("integer");
+
+                    b.Property<int>("SourceProjectMethodBindingId")
+                        .HasColumnType("integer");
+
+                    b.Property<int>("TargetID")
+                        .HasColumnType("integer");
+
+                    b.Property<int>("TargetProjectMethodBindingId")
+                        .HasColumnType("integer");
+
+                    b.Property<string>("UniqueID")
+                        .HasColumnType("text");
+
+                    b.Property<int?>("UpdateUserID")
+                        .HasColumnType("integer");
+
+                    b.Property<DateTime?>("UpdatedAt")
+                        .HasColumnType("timestamp without time zone");
+
+                    b.HasKey("ChecklistID")
+                        .HasName("PrimaryKey_ChecklistId");
+
+                    b.ToTable("CheckLists", (string)null);
+                });
+
+            modelBuilder.Entity("EntityModel.CheckList.CheckListLog", b =>
+                {
+                    b.Property<int>("CheckListLogID")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("integer");
+
+                    NpgsqlPropertyBuilderExtensions.UseIdentityByDefaultColumn(b.Property<int>("CheckListLogID"));
+
+                    b.Property<string>("CheckValue")
+                        .HasColumnType("text");
+
+                    b.Property<int?>("CreateUserID")
+                        .HasColumnType("integer");
+
+                    b.Property<DateTime>("CreatedAt")
+                        .HasColumnType("timestamp without time zone");
+
+                    b.Property<string>("Description")
+                        .HasColumnType("text");
+
+                    b.Property<bool>("IsCallback")
+                        .HasColumnType("boolean");
+
+                    b.Property<bool>("IsHook")
+                        .HasColumnType("boolean");
+
+                    b.Property<string>("ModelType")
+                        .HasColumnType("text");
+
+                    b.Property<string>("OperationType")
+                        .IsRequired()
+                        .HasColumnType("text");
+
+                    b.Property<int>("ProjectID")
+                        .HasColumnType("integer");
+
+                    b.Property<int>("ProjectMethodID")
+                        .HasColumnType("integer");
+
+                    b.Property<int>("ResendCount")
+                        .HasColumnType("integer");
+
+                    b.Property<DateTime?>("ResendDate")
+                        .HasColumnType("timestamp without time zone");
+
+                    b.Property<bool>("ResendState")
+                        .HasColumnType("boolean");
+
+                    b.Property<int>("SourceID")
+                        .HasColumnType("integer");
+
+                    b.Property<string>("SourceJson")
+                        .HasColumnType("text");
+
+                    b.Property<int>("SourceProjectMethodBindingId")
+                        .HasColumnType("integer");
+
+                    b.Property<string>("SourceReferralLink")
+                        .HasColumnType("text");
+
+                    b.Property<int>("TargetID")
+                        .HasColumnType("integer");
+
+                    b.Property<string>("TargetJson")
+                        .HasColumnType("text");
+
+                    b.Property<int>("TargetProjectMethodBindingId")
+                        .HasColumnType("integer");
+
+                    b.Property<string>("UniqueID")
+                        .HasColumnType("text");
+
+                    b.Property<int?>("UpdateUserID")
+                        .HasColumnType("integer");
+
+                    b.Property<DateTime?>("UpdatedAt")
+                        .HasColumnType("timestamp without time zone");
+
+                    b.HasKey("CheckListLogID");
+
+                    b.ToTable("CheckListLogs");
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

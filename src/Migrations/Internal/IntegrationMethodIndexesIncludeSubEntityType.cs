@@ -1,0 +1,57 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Migrations;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
+
+namespace LorlaNor.Data.Migrations.Internal
+{
+    /// <inheritdoc />
+    public partial class IntegrationMethodIndexesIncludeSubEntityType : Migration
+    {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropIndex(
+                name: "IX_IntegrationMethods_EntityType_OperationKind",
+                table: "IntegrationMethods");
+
+            migrationBuilder.DropIndex(
+                name: "IX_IntegrationMethods_SourceID_EntityType_OperationKind",
+                table: "IntegrationMethods");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_IntegrationMethods_EntityType_OperationKind",
+                table: "IntegrationMethods",
+                columns: new[] { "EntityType", "SubEntityType", "OperationKind" });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_IntegrationMethods_SourceID_EntityType_OperationKind",
+                table: "IntegrationMethods",
+                columns: new[] { "SourceID", "EntityType", "SubEntityType", "OperationKind" },
+                unique: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropIndex(
+                name: "IX_IntegrationMethods_EntityType_OperationKind",
+                table: "IntegrationMethods");
+
+            migrationBuilder.DropIndex(
+                name: "IX_IntegrationMethods_SourceID_EntityType_OperationKind",
+                table: "IntegrationMethods");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_IntegrationMethods_EntityType_OperationKind",
+                table: "IntegrationMethods",
+                columns: new[] { "EntityType", "OperationKind" });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_IntegrationMethods_SourceID_EntityType_OperationKind",
+                table: "IntegrationMethods",
+                columns: new[] { "SourceID", "EntityType", "OperationKind" },
+                unique: true);
+        }
+    }
+}

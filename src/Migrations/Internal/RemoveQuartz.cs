@@ -1,0 +1,5 @@
+namespace LorlaNor.Data.Migrations.Internal;
+
+using Microsoft.EntityFrameworkCore.Migrations;
+
+public partial class RemoveQuartz : Migration { }
