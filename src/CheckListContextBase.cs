@@ -9,7 +9,7 @@ namespace LorlaNor.Data
         public DbSet<CheckList> CheckLists { get; set; }
         public DbSet<CheckListLog> CheckListLogs { get; set; }
 
-        public CheckListContextBase(DbContextOptions options) : base(options)
+        public CheckListContextBase(DbContextOptions<CheckListContextBase> options) : base(options)
         {
 
         }

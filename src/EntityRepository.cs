@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using LorlaNor.Core;
 using LorlaNor.Core.Configuration;
 using LorlaNor.Core.Models;
-using LorlaNor.Core.Models.Api;
-using LorlaNor.Core.Models.Filter;
 using Microsoft.EntityFrameworkCore;
 using LorlaNor.Core.Extension;
 using LorlaNor.Core.Extensions;

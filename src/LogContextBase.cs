@@ -6,7 +6,7 @@ namespace LorlaNor.Data
 {
     public class LogContextBase : DbContext
     {
-        public LogContextBase(DbContextOptions options) : base(options)
+        public LogContextBase(DbContextOptions<LogContextBase> options) : base(options)
         {
         }
 

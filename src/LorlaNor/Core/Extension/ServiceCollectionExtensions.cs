@@ -46,12 +46,14 @@ namespace LorlaNor.Core.Extension
             services.AddTransient(typeof(IRepository<>), typeof(EntityRepository<>));
             services.AddTransient(typeof(IQueryRepository<>), typeof(QueryRepository<>));
             services.AddTransient<ICustomRepository, CustomRepository>();
+            services.AddTransient(typeof(IOpenSourceRepository<>), typeof(OpenSourceRepository<>));
 
             // 1024 caps how many instances the pool keeps for reuse. Pooled contexts are reset
             // between uses, so they must keep no per-request state in their own fields.
             services.AddDbContextPool<Data.InternalContextBase>(builder =>
             {
                 SuppressPendingModelWarning(builder);
+                builder.AddInterceptors(new QueryInterceptor());
                 builder.UseNpgsql(dbConfig.ConnectionStringInternal);
             }
             , 1024);
@@ -59,6 +61,7 @@ namespace LorlaNor.Core.Extension
             services.AddDbContextPool<Data.LogContextBase>(builder =>
             {
                 SuppressPendingModelWarning(builder);
+                builder.AddInterceptors(new QueryInterceptor());
                 builder.UseNpgsql(dbConfig.ConnectionStringLog);
             }
             , 1024);
@@ -66,6 +69,7 @@ namespace LorlaNor.Core.Extension
             services.AddDbContextPool<Data.CheckListContextBase>(builder =>
             {
                 SuppressPendingModelWarning(builder);
+                builder.AddInterceptors(new QueryInterceptor());
                 builder.UseNpgsql(dbConfig.ConnectionStringChecklist);
             }
             , 1024);
@@ -74,6 +78,7 @@ namespace LorlaNor.Core.Extension
             services.AddDbContextPool<DynamicEntityContextBase>(builder =>
             {
                 SuppressPendingModelWarning(builder);
+                builder.AddInterceptors(new QueryInterceptor());
                 // Shares the internal database, but is neither migrated nor health-checked here.
                 builder.UseNpgsql(dbConfig.ConnectionStringInternal);
             }
