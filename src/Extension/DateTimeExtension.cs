@@ -23,13 +23,13 @@ public static class DateTimeExtension
         public static DateTime Day( this DateTime dateTime, int day)
         {
             (List<string> DateTokens, List<string> TimeTokens) = GetTokens(dateTime);
-            DateTokens[0]= day.ToString().Length==1? "0"+day.ToString(): day.ToString();
+            DateTokens[1]= day.ToString().Length==1? "0"+day.ToString(): day.ToString();
             return JoinTokens((DateTokens, TimeTokens));
         }
         public static DateTime Month( this DateTime dateTime, int month)
         {
             (List<string> DateTokens, List<string> TimeTokens) = GetTokens(dateTime);
-            DateTokens[1]= month.ToString().Length==1? "0"+month.ToString(): month.ToString();
+            DateTokens[0]= month.ToString().Length==1? "0"+month.ToString(): month.ToString();
             return JoinTokens((DateTokens, TimeTokens));
         }
         public static DateTime Year( this DateTime dateTime, int year)
