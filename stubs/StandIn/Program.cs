@@ -2,7 +2,8 @@
 // commit built, for the context Internal or CheckList: the schema of the given migration's target
 // model, made by the context's own EF Core model differ and SQL generator, then the history table
 // with a row for that migration and every earlier one of the context. No database is needed.
-// Usage: dotnet run --project stubs/StandIn -- CheckList 20260330094932_AddIsCallbackFieldToChecklistLog > stubs/CheckListStandIn.sql
+// Usage (built first, so that no build output lands in the file):
+// dotnet build stubs/StandIn && dotnet run --no-build --project stubs/StandIn -- CheckList 20260330094932_AddIsCallbackFieldToChecklistLog > stubs/CheckListStandIn.sql
 using LorlaNor.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
