@@ -203,12 +203,12 @@ namespace LorlaNor.Data
         {
             if (asNoTracking)
             {
-                return await _context.Set<T>().AsNoTracking().FirstOrDefaultAsync(expression);
+                return await _context.Set<T>().AsNoTracking().FirstOrDefaultAsync(expression ?? (x => true));
                              
             }
             else
             {
-                return await _context.Set<T>().FirstOrDefaultAsync(expression);
+                return await _context.Set<T>().FirstOrDefaultAsync(expression ?? (x => true));
             }
         }
         public async Task<List<TResult>> SqlQuery<TResult>(string query)

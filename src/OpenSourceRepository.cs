@@ -49,8 +49,7 @@ namespace LorlaNor.Data
         {
             get
             {
-                using var scope = _serviceProvider.CreateScope();
-                var db = DbHelper.GetContext(scope, typeof(T).Namespace!);
+                var db = DbHelper.GetContext(_serviceProvider, typeof(T).Namespace!);
                 var set = db.Set<T>().AsNoTracking();
                 return set.AsQueryable();
             }
