@@ -47,6 +47,7 @@ namespace LorlaNor.Core.Extension
             services.AddTransient(typeof(IQueryRepository<>), typeof(QueryRepository<>));
             services.AddTransient<ICustomRepository, CustomRepository>();
             services.AddTransient(typeof(IOpenSourceRepository<>), typeof(OpenSourceRepository<>));
+            services.AddScoped<IDynamicRepository, DynamicRepository>();
 
             // 1024 caps how many instances the pool keeps for reuse. Pooled contexts are reset
             // between uses, so they must keep no per-request state in their own fields.
