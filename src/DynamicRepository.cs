@@ -75,12 +75,12 @@ namespace LorlaNor.Data
                     {
                         if (reader.IsDBNull(i)) continue;
                         var columnName = reader.GetName(i);
-                        var prop = properties.FirstOrDefault(p => string.Equals(p.Name, columnName, StringComparison.OrdinalIgnoreCase));
+                        var prop = properties.FirstOrDefault(p => string.Equals(GetColumnName(p), columnName, StringComparison.OrdinalIgnoreCase));
                         if (prop != null)
                         {
                             var val = reader.GetValue(i);
                             var type = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
-                            prop.SetValue(entity, Convert.ChangeType(val, type));
+                            prop.SetValue(entity, IsJsonbType(type) ? JsonSerializer.Deserialize((string)val, type) : Convert.ChangeType(val, type));
                         }
                     }
                     list.Add(entity);
@@ -552,7 +552,7 @@ private async Task ExecuteBulkInsertAsync<T>(string tableName, List<T> items)
                 }
 
                 var sqlType = GetSqlType(prop.PropertyType);
-                var isNullable = IsNullableType(prop.PropertyType) || prop.GetCustomAttribute<RequiredAttribute>() == null;
+                var isNullable = prop.GetCustomAttribute<RequiredAttribute>() == null;
                 var hasUniqueId = prop.GetCustomAttribute<UniqueIdAttribute>() != null;
                 
                 // Index metadata'sını al
@@ -813,16 +813,6 @@ private async Task ExecuteBulkInsertAsync<T>(string tableName, List<T> items)
             {
                 try
                 {
-                    // Eğer index varsa önce sil
-                    var indexesOnColumn = await GetExistingIndexesAsync(tableName, columnToRemove);
-                    foreach (var index in indexesOnColumn)
-                    {
-                        var dropIndexSql = $"DROP INDEX IF EXISTS \"{index.IndexName}\";";
-                        using var dropIndexCmd = _context.Database.GetDbConnection().CreateCommand();
-                        dropIndexCmd.CommandText = dropIndexSql;
-                        await dropIndexCmd.ExecuteNonQueryAsync();
-                    }
-                    
                     // Unique constraint varsa önce sil
                     var constraintName = $"UQ_{tableName}_{columnToRemove}";
                     if (await ConstraintExistsAsync(tableName, constraintName))
@@ -831,6 +821,16 @@ private async Task ExecuteBulkInsertAsync<T>(string tableName, List<T> items)
                         using var dropConstraintCmd = _context.Database.GetDbConnection().CreateCommand();
                         dropConstraintCmd.CommandText = dropConstraintSql;
                         await dropConstraintCmd.ExecuteNonQueryAsync();
+                    }
+
+                    // Eğer index varsa önce sil
+                    var indexesOnColumn = await GetExistingIndexesAsync(tableName, columnToRemove);
+                    foreach (var index in indexesOnColumn)
+                    {
+                        var dropIndexSql = $"DROP INDEX IF EXISTS \"{index.IndexName}\";";
+                        using var dropIndexCmd = _context.Database.GetDbConnection().CreateCommand();
+                        dropIndexCmd.CommandText = dropIndexSql;
+                        await dropIndexCmd.ExecuteNonQueryAsync();
                     }
                     
                     // Kolonu sil
