@@ -25,6 +25,7 @@ namespace EntityModel.Internal
         public string? TargetAlias { get; set; }
         public string? TargetModel { get; set; }
         public string? TargetType { get; set; }
+        public Guid? GlobalID { get; set; }
         public DateTime CreatedAt { get; set; }
         public DateTime? UpdatedAt { get; set; }
         public int? CreateUserID { get; set; }

@@ -26,6 +26,7 @@ namespace EntityModel.Internal
         public int SourceRunMode { get; set; }
         public int TargetMaxDegreeOfParallelism { get; set; }
         public int TargetRunMode { get; set; }
+        public Guid? GlobalID { get; set; }
         public DateTime CreatedAt { get; set; }
         public DateTime? UpdatedAt { get; set; }
         public int? CreateUserID { get; set; }

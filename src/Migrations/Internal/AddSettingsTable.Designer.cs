@@ -1,6 +1,5 @@
 using System;
 using EntityModel.Internal;
-using EntityModel.Internal.DataBaseEnums;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

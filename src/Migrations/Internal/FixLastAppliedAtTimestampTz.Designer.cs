@@ -3,6 +3,8 @@ using Microsoft.EntityFrameworkCore;
 
 namespace LorlaNor.Data.Migrations.Internal
 {
+    [global::Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(InternalContextBase))]
+    [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20260626100000_FixLastAppliedAtTimestampTz")]
     public partial class FixLastAppliedAtTimestampTz : global::Microsoft.EntityFrameworkCore.Migrations.Migration
     {
         /// <inheritdoc />
@@ -3711,6 +3713,32 @@ namespace LorlaNor.Data.Migrations.Internal
                     b.Navigation("SystemSettingUsers");
                 });
 #pragma warning restore 612, 618
+        }
+
+        /// <inheritdoc />
+        protected override void Up(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<DateTime>(
+                name: "LastAppliedAt",
+                table: "MigrationApplyState",
+                type: "timestamp with time zone",
+                nullable: true,
+                oldClrType: typeof(DateTime),
+                oldType: "timestamp without time zone",
+                oldNullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<DateTime>(
+                name: "LastAppliedAt",
+                table: "MigrationApplyState",
+                type: "timestamp without time zone",
+                nullable: true,
+                oldClrType: typeof(DateTime),
+                oldType: "timestamp with time zone",
+                oldNullable: true);
         }
     }
 }

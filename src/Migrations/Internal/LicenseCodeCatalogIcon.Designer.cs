@@ -11,6 +11,8 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 namespace LorlaNor.Data.Migrations.Internal
 {
+    [DbContext(typeof(InternalContextBase))]
+    [Migration("20260609110000_LicenseCodeCatalogIcon")]
     public partial class LicenseCodeCatalogIcon : Migration
     {
         /// <inheritdoc />
@@ -3549,6 +3551,24 @@ namespace LorlaNor.Data.Migrations.Internal
                     b.Navigation("SystemSettingUsers");
                 });
 #pragma warning restore 612, 618
+        }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(
+                name: "Icon",
+                table: "LicenseCodeCatalogs",
+                type: "text",
+                nullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "Icon",
+                table: "LicenseCodeCatalogs");
         }
     }
 }

@@ -23,10 +23,10 @@ namespace LorlaNor.Data.Migrations.Internal
                         .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
                     ProjectMethodGroupDetailID = table.Column<int>(type: "integer", nullable: false),
                     ProjectMethodBindingID = table.Column<int>(type: "integer", nullable: false),
-                    IsActive = table.Column<bool>(type: "boolean", nullable: false),
-                    CreateDate = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
+                    Status = table.Column<bool>(type: "boolean", nullable: false),
+                    CreatedAt = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
                     CreateUserID = table.Column<int>(type: "integer", nullable: true),
-                    UpdateDate = table.Column<DateTime>(type: "timestamp without time zone", nullable: true),
+                    UpdatedAt = table.Column<DateTime>(type: "timestamp without time zone", nullable: true),
                     UpdateUserID = table.Column<int>(type: "integer", nullable: true)
                 },
                 constraints: table =>

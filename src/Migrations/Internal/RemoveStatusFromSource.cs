@@ -1,6 +1,6 @@
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Infrastructure;
-using LorlaNor.Data.Contexts.Internals;
+using LorlaNor.Data;
 
 namespace LorlaNor.Data.Migrations.Internal;
 
