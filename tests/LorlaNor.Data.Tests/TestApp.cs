@@ -41,6 +41,7 @@ public sealed class TestApp : IDisposable
             ConnectionStringLog = CreateDatabase(name + "_log"),
             ConnectionStringChecklist = CreateDatabase(name + "_checklist"),
         };
+        LoadStandIn(config.ConnectionStringInternal, "InternalStandIn.sql");
         LoadStandIn(config.ConnectionStringChecklist, "CheckListStandIn.sql");
         var app = new TestApp(config);
         _ = app.Factory.Services;

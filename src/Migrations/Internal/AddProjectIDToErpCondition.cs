@@ -10,7 +10,7 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 namespace LorlaNor.Data.Migrations.Internal
 {
-    [DbContext(typeof(EntityModel.Internal.Context.InternalContextBase))]
+    [DbContext(typeof(InternalContextBase))]
     [Migration("20260429120259_AddProjectIDToErpCondition")]
     public class AddProjectIDToErpCondition : Migration
     {

@@ -1,9 +1,12 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
 
 namespace LorlaNor.Data.Migrations.Internal
 {
+    [DbContext(typeof(InternalContextBase))]
+    [Migration("20220309071922_InternInitial")]
     public partial class InternInitial : Migration
     {
         /// <summary>

@@ -7,5 +7,11 @@ namespace LorlaNor.Data.Migrations.Internal
     /// <inheritdoc />
     public partial class RemoveQuartz : Migration
     {
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "QuartzCronTrigger");
+        }
     }
 }
