@@ -71,6 +71,17 @@ public class RepositoryTests(AppFixture fixture)
         Assert.Equal(0, await repo.Count(x => x.ModelType == _tag));
     }
 
+    [Fact]
+    public async Task EntityRepository_picks_the_context_by_the_namespace_of_T()
+    {
+        using var scope = _app.Scope();
+        await Get<IRepository<Setting>>(scope).Add(new Setting { Key = _tag });
+        await Get<IRepository<CheckList>>(scope).Add(Rows(1)[0]);
+
+        Assert.Equal(1, await Get<InternalContextBase>(scope).Settings.CountAsync(x => x.Key == _tag));
+        Assert.Equal(1, await Get<CheckListContextBase>(scope).CheckLists.CountAsync(x => x.ModelType == _tag));
+    }
+
     [Theory]
     [InlineData("EntityModel.Internal", typeof(InternalContextBase))]
     [InlineData("EntityModel.CheckList", typeof(CheckListContextBase))]
@@ -241,6 +252,30 @@ public class RepositoryTests(AppFixture fixture)
 
         await repo.BulkDelete([one, .. many]);
         Assert.Equal(0, await repo.Count(x => x.ModelType == _tag));
+    }
+
+    [Fact]
+    public async Task CustomRepository_writes_the_entity_type_of_each_call_to_its_context()
+    {
+        using var scope = _app.Scope();
+        Get<CurrentUser>(scope).Id = 5;
+        var repo = Get<ICustomRepository>(scope);
+        var setting = new Setting { Key = _tag, Value = "a" };
+        var rows = Rows(1, 2, 3);
+
+        Assert.Equal(1, await repo.Add(setting));
+        Assert.Equal(1, await repo.Add(rows[0]));
+        setting.Value = "b";
+        Assert.Equal(1, await repo.Update(setting));
+        Assert.Equal(2, await repo.BulkAdd(rows[1..]));
+
+        var stored = await repo.GetById<Setting>(setting.SettingID);
+        Assert.Equal(("b", 5, 5), (stored.Value, stored.CreateUserID, stored.UpdateUserID));
+        Assert.Equal(1, await repo.Delete(rows[0]));
+        Assert.Equal(2, await repo.BulkDelete(rows[1..]));
+        Assert.Equal(1, await repo.Delete(setting));
+        Assert.False(await repo.Any<CheckList>(x => x.ModelType == _tag));
+        Assert.False(await repo.Any<Setting>(x => x.Key == _tag));
     }
 }
 
