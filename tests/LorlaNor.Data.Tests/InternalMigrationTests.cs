@@ -8,25 +8,15 @@ namespace LorlaNor.Data.Tests;
 public class InternalMigrationTests
 {
     [Fact]
-    public async Task Older_half_start_applies_every_Internal_migration_after_the_stand_in()
-    {
-        using var app = TestApp.Start();
-        using var scope = app.Scope();
-        var context = scope.ServiceProvider.GetRequiredService<InternalContextBase>();
-
-        Assert.Equal(context.Database.GetMigrations(), await context.Database.GetAppliedMigrationsAsync());
-    }
-
-    [Fact]
-    public async Task Newer_half_start_ends_at_DropDynamicFormFeature_and_the_entity_tables_take_rows()
+    public async Task Start_applies_every_Internal_migration_up_to_DropDynamicFormFeature_and_the_entity_tables_take_rows()
     {
         using var app = TestApp.Start();
         using var scope = app.Scope();
         var sp = scope.ServiceProvider;
 
         var database = sp.GetRequiredService<InternalContextBase>().Database;
-        Assert.Equal("20260812120000_DropDynamicFormFeature", (await database.GetAppliedMigrationsAsync()).Last());
-        Assert.Empty(await database.GetPendingMigrationsAsync());
+        Assert.Equal(database.GetMigrations(), await database.GetAppliedMigrationsAsync());
+        Assert.Equal("20260812120000_DropDynamicFormFeature", database.GetMigrations().Last());
 
         // A Setting without GroupKey takes the column default "General"; GroupKey and Key are unique.
         var settings = sp.GetRequiredService<IRepository<Setting>>();
