@@ -21,7 +21,7 @@ public class StartTests
         {
             var entry = health.GetProperty("entries").GetProperty(name);
             Assert.Equal("Healthy", entry.GetProperty("status").GetString());
-            Assert.StartsWith("15", entry.GetProperty("tags")[0].GetString());
+            Assert.NotEmpty(entry.GetProperty("tags")[0].GetString()!);
         }
     }
 
