@@ -1,5 +1,7 @@
 using System.Net.Http.Json;
 using System.Text.Json;
+using EntityModel.Log;
+using LorlaNor.Core;
 using LorlaNor.Core.Configuration;
 using LorlaNor.Core.Extension;
 using Microsoft.EntityFrameworkCore;
@@ -10,7 +12,7 @@ namespace LorlaNor.Data.Tests;
 public class StartTests
 {
     [Fact]
-    public async Task Start_migrates_and_health_reports_each_database_with_its_version()
+    public async Task Start_migrates_health_reports_each_database_with_its_version_and_log_events_round_trip()
     {
         using var app = TestApp.Start();
 
@@ -23,6 +25,15 @@ public class StartTests
             Assert.Equal("Healthy", entry.GetProperty("status").GetString());
             Assert.NotEmpty(entry.GetProperty("tags")[0].GetString()!);
         }
+
+        // The Log database's SeriLogs table comes from its migration.
+        using var scope = app.Scope();
+        var logs = scope.ServiceProvider.GetRequiredService<IQueryRepository<SeriLog>>();
+        var time = new DateTime(2026, 12, 18, 12, 0, 0);
+        Assert.Equal(1, await logs.RunQuery("INSERT INTO \"SeriLogs\" (\"Level\", \"Message\", \"TimeStamp\") VALUES ({0}, {1}, {2})", "Warning", "Disk almost full", time));
+        var read = Assert.Single(await scope.ServiceProvider.GetRequiredService<IOpenSourceRepository<SeriLog>>().GetAll());
+        Assert.Equal(("Warning", "Disk almost full", time), (read.Level, read.Message, read.TimeStamp));
+        Assert.Equal(read.SeriLogID, Assert.Single(await logs.GetFilter(x => x.Level == "Warning")).SeriLogID);
     }
 
     [Fact]
