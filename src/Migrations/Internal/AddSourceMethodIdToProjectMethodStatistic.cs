@@ -19,7 +19,25 @@ namespace LorlaNor.Data.Migrations.Internal
                 name: "SourceMethodID",
                 table: "ProjectMethodStatistic",
                 type: "integer",
-                nullable: false);
+                nullable: true);
+
+            migrationBuilder.Sql(
+                "UPDATE \"ProjectMethodStatistic\" s SET \"SourceMethodID\" = COALESCE(" +
+                "(SELECT tc.\"SourceMethodID\" FROM \"TargetCursors\" tc WHERE tc.\"ProjectMethodID\" = s.\"ProjectMethodID\" AND tc.\"TargetMethodID\" = s.\"TargetMethodID\" ORDER BY tc.\"TargetCursorID\" LIMIT 1), " +
+                "(SELECT er.\"SourceMethodID\" FROM \"ExecutionResults\" er WHERE er.\"ProjectMethodID\" = s.\"ProjectMethodID\" AND er.\"TargetMethodID\" = s.\"TargetMethodID\" ORDER BY er.\"ResultID\" DESC LIMIT 1)) " +
+                "WHERE s.\"SourceMethodID\" IS NULL;");
+
+            migrationBuilder.Sql(
+                "DELETE FROM \"ProjectMethodStatistic\" WHERE \"SourceMethodID\" IS NULL;");
+
+            migrationBuilder.AlterColumn<int>(
+                name: "SourceMethodID",
+                table: "ProjectMethodStatistic",
+                type: "integer",
+                nullable: false,
+                oldClrType: typeof(int),
+                oldType: "integer",
+                oldNullable: true);
 
             migrationBuilder.CreateIndex(
                 name: "IX_ProjectMethodStatistic_PM_Target_Source",
