@@ -754,6 +754,9 @@ public class AddUniqueFieldKeyProjectMethodToErpConditionFieldTag : Migration
 
                 b.HasKey("ErpConditionFieldTagID");
 
+                b.HasIndex(new[] { "FieldKey", "ProjectMethodID" }, "IX_ErpConditionFieldTags_FieldKey_ProjectMethodID")
+                    .IsUnique();
+
                 b.HasIndex(new[] { "LookupMethodID" }, "IX_ErpConditionFieldTags_LookupMethodID");
 
                 b.HasIndex(new[] { "ProjectMethodID" }, "IX_ErpConditionFieldTags_ProjectMethodID");

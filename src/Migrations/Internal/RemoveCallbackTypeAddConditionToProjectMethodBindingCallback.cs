@@ -813,6 +813,9 @@ namespace LorlaNor.Data.Migrations.Internal
 
                     b.HasKey("ErpConditionFieldTagID");
 
+                    b.HasIndex(new[] { "FieldKey", "ProjectMethodID" }, "IX_ErpConditionFieldTags_FieldKey_ProjectMethodID")
+                        .IsUnique();
+
                     b.HasIndex(new[] { "LookupMethodID" }, "IX_ErpConditionFieldTags_LookupMethodID");
 
                     b.HasIndex(new[] { "ProjectMethodID" }, "IX_ErpConditionFieldTags_ProjectMethodID");
