@@ -304,7 +304,9 @@ namespace LorlaNor.Data.Migrations.Internal
                 .HasAnnotation ("ProductVersion","6.0.2")
                 .HasAnnotation ("Relational:Collation","en_US");
 
-            _builder.HasPostgresExtension ("pgcrypto,uuid-ossp,zhparser");
+            _builder.HasPostgresExtension ("pgcrypto");
+            _builder.HasPostgresExtension ("uuid-ossp");
+            _builder.HasPostgresExtension ("zhparser");
             _builder.Entity ("LorlaNor.Data.Models.Channel",_entity =>
             {
                 // Because a default SQL expression is set, EF leaves an unset Id out of the INSERT
