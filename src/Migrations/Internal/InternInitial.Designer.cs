@@ -12,7 +12,7 @@ namespace LorlaNor.Data.Migrations.Internal;
 public partial class InternInitial : Migration
 {
     [Serializable]
-    private sealed class BlobTriggersTable
+    private sealed partial class BlobTriggersTable
     {
         internal void ConfigureTable(CreateTableBuilder<ColumnTuple6<Column, Column, Column, Column, Column, Column>> table)
         {
