@@ -194,8 +194,7 @@ WHERE pm.""SourceMethodID"" IS NOT NULL
                 name: "TargetMethodID",
                 table: "ProjectMethods",
                 type: "integer",
-                nullable: false,
-                defaultValue: 0);
+                nullable: true);
 
             migrationBuilder.CreateIndex(
                 name: "IX_ProjectMethods_SourceMethodID",
