@@ -23,6 +23,15 @@ namespace LorlaNor.Data.Migrations.Internal
                 nullable: false,
                 defaultValue: 0);
 
+            migrationBuilder.Sql(
+                "UPDATE \"TargetCursors\" AS tc SET \"ProjectMethodID\" = pm.\"ProjectMethodID\" " +
+                "FROM (SELECT \"SourceMethodID\", \"TargetMethodID\", MIN(\"ProjectMethodID\") AS \"ProjectMethodID\" " +
+                "FROM \"ProjectMethods\" GROUP BY \"SourceMethodID\", \"TargetMethodID\") AS pm " +
+                "WHERE pm.\"SourceMethodID\" = tc.\"SourceMethodID\" AND pm.\"TargetMethodID\" = tc.\"TargetMethodID\";");
+
+            migrationBuilder.Sql(
+                "DELETE FROM \"TargetCursors\" WHERE \"ProjectMethodID\" = 0;");
+
             migrationBuilder.CreateIndex(
                 name: "IX_TargetCursors_ProjectMethodID",
                 table: "TargetCursors",
