@@ -11,7 +11,7 @@ namespace LorlaNor.Data.Migrations.Internal
         protected override void Down(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.DropTable(
-                name: "QuartzCronTrigger");
+                name: "qrtz_cron_triggers");
         }
     }
 }

@@ -13,7 +13,7 @@ namespace LorlaNor.Data.Migrations.Internal
             // Every column except time_zone_id is required; PostgreSQL rejects values longer than
             // the declared lengths.
             migrationBuilder.CreateTable(
-                name: "QuartzCronTrigger",
+                name: "qrtz_cron_triggers",
                 columns: table => new
                 {
                     sched_name = table.Column<string>(type: "character varying(120)", nullable: false),
