@@ -17,12 +17,43 @@ namespace LorlaNor.Data.Migrations.Internal
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             // Up moves run mode and parallelism from each target binding to the project method: it
-            // drops two columns from ProjectMethodTargetBindings and adds two to ProjectMethods.
-            // Dropping a column discards the values stored in it, and no step in Up copies them to
-            // ProjectMethods. Each operation touches only one table, so their order does not
-            // affect the result. Databases record the id in the Migration attribute as applied. If
-            // that string changes, EF treats this migration as pending again and tries to drop
-            // columns that are already gone.
+            // adds two columns to ProjectMethods, copies the values from the bindings and then
+            // drops the two columns from ProjectMethodTargetBindings. Dropping a column discards
+            // the values stored in it, so the copy runs before the drops. Databases record the id
+            // in the Migration attribute as applied. If that string changes, EF treats this
+            // migration as pending again and tries to drop columns that are already gone.
+            // The column is NOT NULL, so PostgreSQL needs a value for rows that already exist.
+            // Without defaultValue, the ALTER fails on any non-empty ProjectMethods table. Every
+            // existing method starts at 0 until the copy below sets it.
+            migrationBuilder.AddColumn<int>(
+                name: "TargetMaxDegreeOfParallelism",
+                table: "ProjectMethods",
+                type: "integer",
+                nullable: false,
+                defaultValue: 0);
+
+            // Same rule as the column above. Every existing method gets 0 here until the copy
+            // below sets it.
+            migrationBuilder.AddColumn<int>(
+                name: "TargetRunMode",
+                table: "ProjectMethods",
+                type: "integer",
+                nullable: false,
+                defaultValue: 0);
+
+            // Each method takes the values of one of its bindings, preferring active bindings
+            // and then the lowest execution order. Methods without bindings keep 0.
+            migrationBuilder.Sql(@"
+UPDATE ""ProjectMethods"" AS pm
+SET ""TargetRunMode"" = b.""RunMode"",
+    ""TargetMaxDegreeOfParallelism"" = b.""MaxDegreeOfParallelism""
+FROM (
+    SELECT DISTINCT ON (""ProjectMethodID"") ""ProjectMethodID"", ""RunMode"", ""MaxDegreeOfParallelism""
+    FROM ""ProjectMethodTargetBindings""
+    ORDER BY ""ProjectMethodID"", ""IsActive"" DESC, ""ExecutionOrder"", ""ProjectMethodTargetBindingID""
+) AS b
+WHERE b.""ProjectMethodID"" = pm.""ProjectMethodID"";");
+
             migrationBuilder.DropColumn(
                 name: "MaxDegreeOfParallelism",
                 table: "ProjectMethodTargetBindings");
@@ -30,42 +61,13 @@ namespace LorlaNor.Data.Migrations.Internal
             migrationBuilder.DropColumn(
                 name: "RunMode",
                 table: "ProjectMethodTargetBindings");
-
-            // The column is NOT NULL, so PostgreSQL needs a value for rows that already exist.
-            // Without defaultValue, the ALTER fails on any non-empty ProjectMethods table. Every
-            // existing method starts at 0, whatever parallelism its bindings held before.
-            migrationBuilder.AddColumn<int>(
-                name: "TargetMaxDegreeOfParallelism",
-                table: "ProjectMethods",
-                type: "integer",
-                nullable: false,
-                defaultValue: 0);
-
-            // Same rule as the column above. Every existing method gets 0 here, whatever run mode
-            // the reading code maps to zero.
-            migrationBuilder.AddColumn<int>(
-                name: "TargetRunMode",
-                table: "ProjectMethods",
-                type: "integer",
-                nullable: false,
-                defaultValue: 0);
         }
 
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // Down reverses Up. It drops the method-level columns first, which discards their
-            // values, and then re-adds the per-binding columns empty.
-            migrationBuilder.DropColumn(
-                name: "TargetMaxDegreeOfParallelism",
-                table: "ProjectMethods");
-
-            migrationBuilder.DropColumn(
-                name: "TargetRunMode",
-                table: "ProjectMethods");
-
-            // On rollback every binding gets 0 through the default. All bindings of a method end
-            // up equal, regardless of what the method held.
+            // Down reverses Up. It re-adds the per-binding columns, copies each method's values to
+            // all of its bindings and then drops the method-level columns.
             migrationBuilder.AddColumn<int>(
                 name: "MaxDegreeOfParallelism",
                 table: "ProjectMethodTargetBindings",
@@ -81,6 +83,21 @@ namespace LorlaNor.Data.Migrations.Internal
                 type: "integer",
                 nullable: false,
                 defaultValue: 0);
+
+            migrationBuilder.Sql(@"
+UPDATE ""ProjectMethodTargetBindings"" AS b
+SET ""RunMode"" = pm.""TargetRunMode"",
+    ""MaxDegreeOfParallelism"" = pm.""TargetMaxDegreeOfParallelism""
+FROM ""ProjectMethods"" AS pm
+WHERE pm.""ProjectMethodID"" = b.""ProjectMethodID"";");
+
+            migrationBuilder.DropColumn(
+                name: "TargetMaxDegreeOfParallelism",
+                table: "ProjectMethods");
+
+            migrationBuilder.DropColumn(
+                name: "TargetRunMode",
+                table: "ProjectMethods");
         }
 
         /// <inheritdoc />
