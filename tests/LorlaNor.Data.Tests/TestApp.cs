@@ -1,5 +1,9 @@
 using LorlaNor.Core.Configuration;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.DependencyInjection;
 using Npgsql;
 
@@ -68,6 +72,33 @@ public sealed class TestApp : IDisposable
         connection.Open();
         using var command = new NpgsqlCommand(sql, connection);
         command.ExecuteNonQuery();
+    }
+
+    /// <summary>
+    /// A new Internal database as the migrations up to <paramref name="migrationId"/> left it, made
+    /// as stubs/StandIn makes its stand-ins; <see cref="Drop"/> drops it.
+    /// </summary>
+    public static InternalContextBase InternalAt(string migrationId)
+    {
+        var connectionString = CreateDatabase("lorlanor_test_" + Guid.NewGuid().ToString("N")[..8] + "_internal");
+        var context = new InternalContextBase(new DbContextOptionsBuilder<InternalContextBase>().UseNpgsql(connectionString).Options);
+        var assembly = context.GetService<IMigrationsAssembly>();
+        var migration = assembly.CreateMigration(assembly.Migrations[migrationId], context.Database.ProviderName!);
+        var target = context.GetService<IModelRuntimeInitializer>().Initialize(((IMutableModel)migration.TargetModel!).FinalizeModel());
+        var operations = context.GetService<IMigrationsModelDiffer>().GetDifferences(null, target.GetRelationalModel());
+        var history = context.GetService<IHistoryRepository>();
+        Execute(connectionString, string.Join("\n", context.GetService<IMigrationsSqlGenerator>().Generate(operations, target).Select(c => c.CommandText)
+            .Append(history.GetCreateScript())
+            .Concat(assembly.Migrations.Keys.Where(id => string.CompareOrdinal(id, migrationId) <= 0).Select(id => history.GetInsertScript(new HistoryRow(id, ProductInfo.GetVersion()))))));
+        return context;
+    }
+
+    public static void Drop(DbContext context)
+    {
+        var database = context.Database.GetDbConnection().Database;
+        context.Dispose();
+        NpgsqlConnection.ClearAllPools();
+        Execute(Server, $"DROP DATABASE IF EXISTS \"{database}\" WITH (FORCE)");
     }
 
     private static string RepositoryRoot()
