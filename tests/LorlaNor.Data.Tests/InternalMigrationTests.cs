@@ -1,6 +1,8 @@
 using EntityModel.Internal;
 using LorlaNor.Core;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace LorlaNor.Data.Tests;
@@ -42,5 +44,51 @@ public class InternalMigrationTests
         Assert.Equal("Orders", mapping.ProjectMethod!.ProjectMethodName);
 
         await Assert.ThrowsAsync<DbUpdateException>(() => settings.Add(new Setting { GroupKey = "General", Key = "Theme" }));
+    }
+
+    [Fact]
+    public async Task Migrations_adding_a_required_method_id_fill_it_on_existing_rows()
+    {
+        // TargetCursors.ProjectMethodID comes from the project method of the cursor's source and target.
+        var context = TestApp.InternalAt("20260325124559_RemoveBusinessKey2FromExecutionResult");
+        try
+        {
+            await context.Database.ExecuteSqlRawAsync(
+                "INSERT INTO \"Sources\" (\"SourceID\", \"CreatedAt\", \"IsConditionable\", \"IsPrivate\", \"SourceStatus\") VALUES (1, now(), false, false, true);" +
+                "INSERT INTO \"SourceMethods\" (\"SourceMethodID\", \"SourceID\", \"Active\", \"CreatedAt\", \"IsPrivate\") VALUES (1, 1, true, now(), false), (2, 1, true, now(), false);" +
+                "INSERT INTO \"Projects\" (\"ProjectID\", \"FirstSourceID\", \"SecondSourceID\", \"CreatedAt\", \"LaslorlaNorTime\", \"Status\") VALUES (1, 1, 1, now(), now(), true);" +
+                "INSERT INTO \"ProjectMethods\" (\"ProjectMethodID\", \"ProjectID\", \"SourceMethodID\", \"TargetMethodID\", \"CanBeAddedToTheGroupOnce\", \"CanBelongToOnlyOneMethodGroup\", \"ControlCondition\", \"CreatedAt\", " +
+                "\"DbPackageSize\", \"IsPrivate\", \"ManuallyMaxTriggerDailyLimit\", \"ManuallyTriggerLimitSecond\", \"ManuallyTriggeredCount\", \"RunType\", \"SourcePackageSize\", \"Status\", \"TargetPackageSize\") " +
+                "VALUES (5, 1, 1, 2, false, false, false, now(), 0, false, 0, 0, 0, 0, 0, true, 0);" +
+                "INSERT INTO \"TargetCursors\" (\"SourceMethodID\", \"TargetMethodID\", \"ContextType\", \"CreatedAt\", \"EntityName\", \"LastProcessedQueueId\") VALUES (1, 2, 0, now(), 'Order', 42);");
+            await context.GetService<IMigrator>().MigrateAsync("20260326110026_ProjectMethodIDAddedToTargetCursor");
+            Assert.Equal(5, Assert.Single(await context.Database.SqlQueryRaw<int>("SELECT \"ProjectMethodID\" AS \"Value\" FROM \"TargetCursors\"").ToListAsync()));
+        }
+        finally
+        {
+            TestApp.Drop(context);
+        }
+
+        // ProjectMethodStatistic.SourceMethodID comes from the cursor of the statistic's project method and target.
+        context = TestApp.InternalAt("20260411151919_ProjectMethodEntityFlowAndUnique");
+        try
+        {
+            await context.Database.ExecuteSqlRawAsync(
+                "INSERT INTO \"Sources\" (\"SourceID\", \"CreatedAt\", \"IsConditionable\", \"IsPrivate\", \"OriginType\", \"SourceStatus\") VALUES (1, now(), false, false, 0, true);" +
+                "INSERT INTO \"IntegrationMethods\" (\"IntegrationMethodID\", \"SourceID\", \"CreatedAt\", \"EntityType\", \"IsLookup\", \"OperationKind\") VALUES (1, 1, now(), 0, false, 0), (2, 1, now(), 0, false, 1);" +
+                "INSERT INTO \"Projects\" (\"ProjectID\", \"CreatedAt\", \"LaslorlaNorTime\", \"Status\") VALUES (1, now(), now(), true);" +
+                "INSERT INTO \"ProjectMethods\" (\"ProjectMethodID\", \"ProjectID\", \"CanBeAddedToTheGroupOnce\", \"CanBelongToOnlyOneMethodGroup\", \"ControlCondition\", \"CreatedAt\", \"EntityType\", \"FlowType\", \"IsPrivate\", " +
+                "\"ManuallyMaxTriggerDailyLimit\", \"ManuallyTriggerLimitSecond\", \"ManuallyTriggeredCount\", \"SourceMaxDegreeOfParallelism\", \"SourceRunMode\", \"TargetMaxDegreeOfParallelism\", \"TargetRunMode\") " +
+                "VALUES (5, 1, false, false, false, now(), 0, 0, false, 0, 0, 0, 1, 0, 1, 0);" +
+                "INSERT INTO \"TargetCursors\" (\"ProjectMethodID\", \"SourceMethodID\", \"TargetMethodID\", \"ContextType\", \"CreatedAt\", \"EntityName\", \"LastProcessedQueueId\") VALUES (5, 1, 2, 0, now(), 'Order', 42);" +
+                "INSERT INTO \"ProjectMethodStatistic\" (\"ProjectMethodID\", \"TargetMethodID\", \"AverageSourceResponseTime\", \"AverageTargetResponseTime\", \"CreatedAt\", \"ErrorTransactionCount\", \"RecordCount\", \"SuccessfulTransactionCount\") " +
+                "VALUES (5, 2, 0, 0, now(), 0, 7, 7);");
+            await context.GetService<IMigrator>().MigrateAsync("20260412120823_AddSourceMethodIdToProjectMethodStatistic");
+            Assert.Equal(1, Assert.Single(await context.Database.SqlQueryRaw<int>("SELECT \"SourceMethodID\" AS \"Value\" FROM \"ProjectMethodStatistic\"").ToListAsync()));
+        }
+        finally
+        {
+            TestApp.Drop(context);
+        }
     }
 }
