@@ -91,4 +91,55 @@ public class InternalMigrationTests
             TestApp.Drop(context);
         }
     }
+
+    [Fact]
+    public async Task RunMode_migration_moves_a_bindings_run_mode_and_parallelism_to_its_method_and_back_on_rollback()
+    {
+        var context = TestApp.InternalAt("20260327071258_ContextTypeAddedToExecutionResult");
+        try
+        {
+            await context.Database.ExecuteSqlRawAsync(
+                "INSERT INTO \"Sources\" (\"SourceID\", \"CreatedAt\", \"IsConditionable\", \"IsPrivate\", \"SourceStatus\") VALUES (1, now(), false, false, true); " +
+                "INSERT INTO \"SourceMethods\" (\"SourceMethodID\", \"SourceID\", \"Active\", \"CreatedAt\", \"IsPrivate\") VALUES (1, 1, true, now(), false); " +
+                "INSERT INTO \"Projects\" (\"ProjectID\", \"FirstSourceID\", \"SecondSourceID\", \"CreatedAt\", \"LaslorlaNorTime\", \"Status\") VALUES (1, 1, 1, now(), now(), true); " +
+                "INSERT INTO \"ProjectMethods\" (\"ProjectMethodID\", \"ProjectID\", \"TargetMethodID\", \"CanBeAddedToTheGroupOnce\", \"CanBelongToOnlyOneMethodGroup\", \"ControlCondition\", \"CreatedAt\", \"DbPackageSize\", \"IsPrivate\", " +
+                "\"ManuallyMaxTriggerDailyLimit\", \"ManuallyTriggerLimitSecond\", \"ManuallyTriggeredCount\", \"RunType\", \"SourcePackageSize\", \"Status\", \"TargetPackageSize\") VALUES (1, 1, 1, false, false, false, now(), 0, false, 0, 0, 0, 0, 0, true, 0); " +
+                "INSERT INTO \"ProjectMethodTargetBindings\" (\"ProjectMethodID\", \"TargetMethodID\", \"CreatedAt\", \"ExecutionOrder\", \"IsActive\", \"MaxDegreeOfParallelism\", \"RunMode\", \"TargetPackageSize\") VALUES (1, 1, now(), 1, true, 4, 2, 0)");
+            var migrator = context.GetService<IMigrator>();
+
+            await migrator.MigrateAsync("20260327072950_RunModeAndMaxDegreeOfParallessimRemovedFromProjectMethodTargetBindingAddedProjectMethod");
+            Assert.Equal("2/4", await context.Database.SqlQueryRaw<string>(
+                "SELECT \"TargetRunMode\" || '/' || \"TargetMaxDegreeOfParallelism\" AS \"Value\" FROM \"ProjectMethods\"").SingleAsync());
+
+            await migrator.MigrateAsync("20260327071258_ContextTypeAddedToExecutionResult");
+            Assert.Equal("2/4", await context.Database.SqlQueryRaw<string>(
+                "SELECT \"RunMode\" || '/' || \"MaxDegreeOfParallelism\" AS \"Value\" FROM \"ProjectMethodTargetBindings\"").SingleAsync());
+        }
+        finally
+        {
+            TestApp.Drop(context);
+        }
+    }
+
+    [Fact]
+    public async Task Rolling_back_ProjectMethodEntityFlowAndUnique_keeps_the_project_methods()
+    {
+        var context = TestApp.InternalAt("20260411151919_ProjectMethodEntityFlowAndUnique");
+        try
+        {
+            await context.Database.ExecuteSqlRawAsync(
+                "INSERT INTO \"Projects\" (\"ProjectID\", \"CreatedAt\", \"LaslorlaNorTime\", \"Status\") VALUES (1, now(), now(), true); " +
+                "INSERT INTO \"ProjectMethods\" (\"ProjectID\", \"ProjectMethodName\", \"CanBeAddedToTheGroupOnce\", \"CanBelongToOnlyOneMethodGroup\", \"ControlCondition\", \"CreatedAt\", \"EntityType\", \"FlowType\", \"IsPrivate\", " +
+                "\"ManuallyMaxTriggerDailyLimit\", \"ManuallyTriggerLimitSecond\", \"ManuallyTriggeredCount\", \"SourceMaxDegreeOfParallelism\", \"SourceRunMode\", \"TargetMaxDegreeOfParallelism\", \"TargetRunMode\") " +
+                "VALUES (1, 'Orders', false, false, false, now(), 0, 0, false, 0, 0, 0, 1, 0, 1, 0)");
+
+            await context.GetService<IMigrator>().MigrateAsync("20260411120035_CreateIntegrationMethodsTable");
+
+            Assert.Equal("Orders", await context.Database.SqlQueryRaw<string>("SELECT \"ProjectMethodName\" AS \"Value\" FROM \"ProjectMethods\"").SingleAsync());
+        }
+        finally
+        {
+            TestApp.Drop(context);
+        }
+    }
 }
