@@ -64,7 +64,7 @@ namespace LorlaNor.Data
 					lookups.Add(new FilterLookup
 					{
 						FieldName = fieldName,
-						Values = query.Select((Expression<Func<T, object>>)filterModel.ToSelector(fieldName)).Distinct().ToList()
+						Values = query.Select(filterModel.ToSelector(fieldName)).Distinct().ToList()
 					});
 				}
 				if (filterModel.Orders != null && filterModel.Orders.Count > 0)
