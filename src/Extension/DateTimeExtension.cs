@@ -46,9 +46,9 @@ public static class DateTimeExtension
             List<string> TimeTokens=sDateTime.Split(' ').Last().Split(':').ToList();
             return new (DateTokens, TimeTokens); 
         }
-        private static DateTime JoinTokens(this (List<string> DateTimeTokens,List<string> TimeTokens) DateTimeTokens)
+        private static DateTime JoinTokens(this (List<string> DateTokens,List<string> TimeTokens) DateTimeTokens)
         {
-            string sDateTime= string.Join("/",DateTimeTokens.DateTimeTokens)+" "+string.Join(":",DateTimeTokens.TimeTokens);
+            string sDateTime= string.Join("/",DateTimeTokens.DateTokens)+" "+string.Join(":",DateTimeTokens.TimeTokens);
             DateTime.TryParseExact(sDateTime, "MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var result);
             return result; 
         }
