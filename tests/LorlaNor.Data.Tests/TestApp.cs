@@ -80,6 +80,8 @@ public sealed class TestApp : IDisposable
     /// </summary>
     public static InternalContextBase InternalAt(string migrationId)
     {
+        // As AddContext sets it; Npgsql reads the switch once a process, at its first use.
+        AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
         var connectionString = CreateDatabase("lorlanor_test_" + Guid.NewGuid().ToString("N")[..8] + "_internal");
         var context = new InternalContextBase(new DbContextOptionsBuilder<InternalContextBase>().UseNpgsql(connectionString).Options);
         var assembly = context.GetService<IMigrationsAssembly>();
