@@ -100,8 +100,10 @@ public sealed class TestApp : IDisposable
         var database = context.Database.GetDbConnection().Database;
         context.Dispose();
         NpgsqlConnection.ClearAllPools();
-        Execute(Server, $"DROP DATABASE IF EXISTS \"{database}\" WITH (FORCE)");
+        DropDatabase(database);
     }
+
+    private static void DropDatabase(string database) => Execute(Server, $"DROP DATABASE IF EXISTS \"{database}\" WITH (FORCE)");
 
     private static string RepositoryRoot()
     {
@@ -119,8 +121,7 @@ public sealed class TestApp : IDisposable
         NpgsqlConnection.ClearAllPools();
         foreach (var connectionString in new[] { Config.ConnectionStringInternal, Config.ConnectionStringLog, Config.ConnectionStringChecklist })
         {
-            var database = new NpgsqlConnectionStringBuilder(connectionString).Database;
-            Execute(Server, $"DROP DATABASE IF EXISTS \"{database}\" WITH (FORCE)");
+            DropDatabase(new NpgsqlConnectionStringBuilder(connectionString).Database!);
         }
     }
 }
