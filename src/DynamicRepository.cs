@@ -559,7 +559,7 @@ private async Task ExecuteBulkInsertAsync<T>(string tableName, List<T> items)
                 var indexAttr = prop.GetCustomAttribute<IndexAttribute>();
                 var hasIndex = indexAttr != null;
                 var isIndexUnique = indexAttr?.IsUnique ?? false;
-                var indexName = indexAttr?.Name ?? $"IX_{columnName}";
+                var indexName = indexAttr?.Name ?? $"IX_{GetTableName<T>()}_{columnName}";
                 var isIdColumn = prop.GetCustomAttribute<DynamicIdAttribute>() != null;
                 var isJsonbColumn = string.Equals(sqlType, "JSONB", StringComparison.OrdinalIgnoreCase);
 

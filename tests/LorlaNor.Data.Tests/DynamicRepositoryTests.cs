@@ -34,6 +34,16 @@ public class DynamicRepositoryTests : IAsyncLifetime
         public int Id { get; set; }
     }
 
+    public class DynamicRankA
+    {
+        [Index] public int Rank { get; set; }
+    }
+
+    public class DynamicRankB
+    {
+        [Index] public int Rank { get; set; }
+    }
+
     /// <summary>
     /// The same table, DynamicShape, before and after its class changes.
     /// </summary>
@@ -115,6 +125,16 @@ public class DynamicRepositoryTests : IAsyncLifetime
         Assert.Equal(new[] { "DynamicItem_pkey|p", "UQ_DynamicItem_Serial|u" },
             Rows("SELECT conname, contype FROM pg_constraint WHERE conrelid = '\"DynamicItem\"'::regclass ORDER BY conname"));
         Assert.Single(Rows("SELECT 1 FROM pg_indexes WHERE tablename = 'DynamicItem' AND indexname = 'IX_DynamicItem_Qty'"));
+    }
+
+    [Fact]
+    public async Task SyncTableSchemaAsync_gives_each_table_its_own_unnamed_index_on_a_shared_column_name()
+    {
+        await _repository.SyncTableSchemaAsync<DynamicRankA>();
+        await _repository.SyncTableSchemaAsync<DynamicRankB>();
+
+        Assert.Equal(new[] { "DynamicRankA", "DynamicRankB" }, Rows(
+            "SELECT tablename FROM pg_indexes WHERE tablename IN ('DynamicRankA', 'DynamicRankB') AND indexdef LIKE '%(\"Rank\")' ORDER BY tablename"));
     }
 
     [Fact]

@@ -1,7 +1,7 @@
 namespace LorlaNor.Core.Infrastructure
 {
     /// <summary>
-    /// Indexes the column of a dynamic table; the name defaults to IX_{column}.
+    /// Indexes the column of a dynamic table; the name defaults to IX_{table}_{column}.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
     public class IndexAttribute : Attribute
