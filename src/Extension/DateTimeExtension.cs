@@ -35,7 +35,7 @@ public static class DateTimeExtension
         public static DateTime Year( this DateTime dateTime, int year)
         {
             (List<string> DateTokens, List<string> TimeTokens) = GetTokens(dateTime);
-            DateTokens[2]=year.ToString();
+            DateTokens[2]=year.ToString().PadLeft(4,'0');
             return JoinTokens((DateTokens, TimeTokens));
         }
         
@@ -49,7 +49,7 @@ public static class DateTimeExtension
         private static DateTime JoinTokens(this (List<string> DateTokens,List<string> TimeTokens) DateTimeTokens)
         {
             string sDateTime= string.Join("/",DateTimeTokens.DateTokens)+" "+string.Join(":",DateTimeTokens.TimeTokens);
-            DateTime.TryParseExact(sDateTime, "MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var result);
+            var result= DateTime.ParseExact(sDateTime, "MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None);
             return result; 
         }
         public static double Months(this TimeSpan difference)

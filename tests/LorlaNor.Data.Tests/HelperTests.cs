@@ -19,12 +19,13 @@ public class DateTimeExtensionTests
         Assert.Equal(new DateTime(2026, 4, 3, 10, 20, 30), Date.Day(3));
         Assert.Equal(new DateTime(2026, 9, 15, 10, 20, 30), Date.Month(9));
         Assert.Equal(new DateTime(2031, 4, 15, 10, 20, 30), Date.Year(2031));
+        Assert.Equal(new DateTime(999, 4, 15, 10, 20, 30), Date.Year(999));
     }
 
     [Fact]
-    public void A_date_that_cannot_exist_gives_the_default()
+    public void A_date_that_cannot_exist_is_refused()
     {
-        Assert.Equal(default, Date.Day(31));
+        Assert.Throws<FormatException>(() => Date.Day(31));
     }
 
     [Fact]
